@@ -11,13 +11,17 @@ namespace Bradalor.Tests
 {
 	/// <summary>
 	/// Drives Main as the program creates it, against the console stand-in from stubs/PS4 on
-	/// 127.0.0.1, in a fresh working folder whose PS4.IP holds 127.0.0.1.
+	/// 127.0.0.1, in a working folder whose PS4.IP holds 127.0.0.1.
 	/// </summary>
 	public class MainTests : IDisposable
 	{
 		#region Harness
 
-		private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		/// <summary>
+		/// One fixed working folder, never removed: Mono's file dialog opens in the folder it last
+		/// used, and hangs when that folder is gone.
+		/// </summary>
+		private readonly string folder = Path.Combine(Path.GetTempPath(), "Bradalor.Tests");
 		private System.Diagnostics.Process console;
 		private Main main;
 
@@ -36,8 +40,7 @@ namespace Bradalor.Tests
 				console.WaitForExit();
 			}
 			main?.Dispose();
-			Directory.SetCurrentDirectory(Path.GetTempPath());
-			Directory.Delete(folder, true);
+			File.Delete(Path.Combine(folder, "eboot.bin"));
 		}
 
 		/// <summary>

@@ -235,6 +235,13 @@ namespace Bradalor.Tests
 		}
 
 		[Fact]
+		public void Reconnect_NothingListening_ShowsTheConnectErrorThenTheErrorBoxOnce()
+		{
+			Open();
+			Assert.Equal(new[] { "Error Connecting, Please Check Your IP And Re-Try", "An Oh-Fuck Has Occured!" }, Click("Uncharted: Drakes Fortune"));
+		}
+
+		[Fact]
 		public void AddressBox_ShowsAndSavesTheAddressThatTheNextConnectUses()
 		{
 			File.WriteAllText("PS4.IP", "127.0.0.2");

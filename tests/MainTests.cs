@@ -22,7 +22,7 @@ namespace Bradalor.Tests
 		/// used, and hangs when that folder is gone.
 		/// </summary>
 		private readonly string folder = Path.Combine(Path.GetTempPath(), "Bradalor.Tests");
-		private System.Diagnostics.Process console;
+		private Process console;
 		private Main main;
 
 		public MainTests()
@@ -49,7 +49,7 @@ namespace Bradalor.Tests
 		private void StartConsole(string processes)
 		{
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PS4.exe");
-			console = System.Diagnostics.Process.Start(new ProcessStartInfo("mono", exe + " " + processes)
+			console = Process.Start(new ProcessStartInfo("mono", exe + " " + processes)
 			{
 				UseShellExecute = false,
 				RedirectStandardInput = true,

@@ -90,12 +90,28 @@ namespace Bradalor.Tests
 		{
 			main = new Main();
 			main.Show();
-			for (int i = 0; i < 250 && Form.ActiveForm != main; i++)
+			Pump(() => Form.ActiveForm == main, 250);
+			Assert.Same(main, Form.ActiveForm);
+		}
+
+		/// <summary>
+		/// Handles window messages for at most rounds times 20 ms, until done.
+		/// </summary>
+		private static void Pump(Func<bool> done, int rounds)
+		{
+			for (int i = 0; i < rounds && !done(); i++)
 			{
 				Application.DoEvents();
 				Thread.Sleep(20);
 			}
-			Assert.Same(main, Form.ActiveForm);
+		}
+
+		/// <summary>
+		/// Calls a control's protected event method, such as OnMouseEnter, as the pointer would.
+		/// </summary>
+		private static void Raise(Control control, string method)
+		{
+			typeof(Control).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 		}
 
 		private Button Button(string caption)
@@ -366,17 +382,12 @@ namespace Bradalor.Tests
 		{
 			Open();
 			var button = Button("Uncharted 4 - 1.00");
-			var hover = typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-			hover.Invoke(button, new object[] { EventArgs.Empty });
+			Raise(button, "OnMouseEnter");
 			Assert.Equal(">Uncharted 4 - 1.00", button.Text);
-			typeof(Control).GetMethod("OnMouseLeave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+			Raise(button, "OnMouseLeave");
 			Assert.Equal("Uncharted 4 - 1.00", button.Text);
 			Click("--");
-			for (int i = 0; i < 50 && main.WindowState != FormWindowState.Minimized; i++)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
+			Pump(() => main.WindowState == FormWindowState.Minimized, 50);
 			Assert.Equal(FormWindowState.Minimized, main.WindowState);
 			Click("X");
 			Assert.True(main.IsDisposed);

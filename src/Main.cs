@@ -9,6 +9,7 @@
  * handlers always act on the controls currently shown.
  */
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Bradalor
@@ -159,14 +160,12 @@ namespace Bradalor
 					if (geo.ReadMemory(exec, addr, 1)[0] == 0)
 					{
 						geo.WriteMemory(exec, addr, on);
-						// attempts is cleared only on this branch, not after writing off. A
-						// counter already at 2 therefore stays there across later calls, and those
-						// calls skip the retry.
 						attempts = 0;
 					}
 					else
 					{
 						geo.WriteMemory(exec, addr, off);
+						attempts = 0;
 					}
 				}
 				else
@@ -202,11 +201,13 @@ namespace Bradalor
 		/// <summary>
 		/// Array form of T. Each address is toggled from its own current value, so mixed states
 		/// stay mixed: {0, 1, 0} becomes {1, 0, 1}. The process check runs once before the loop. An
-		/// exception partway through leaves the earlier addresses already flipped, and the retry
-		/// then flips those back.
+		/// exception partway through leaves the earlier addresses already flipped, so the retry
+		/// goes on from the address that failed.
 		/// </summary>
 		private void T(ulong[] array)
 		{
+			// How many addresses of array have been toggled so far.
+			int done = 0;
 			try
 			{
 				if (geo.GetProcessInfo(exec).name == processname)
@@ -221,10 +222,9 @@ namespace Bradalor
 						else
 						{
 							geo.WriteMemory(exec, offset, off);
-							// Unlike the single-address form, attempts is cleared after either
-							// write.
 							attempts = 0;
 						}
+						done++;
 					}
 				}
 				else
@@ -245,7 +245,7 @@ namespace Bradalor
 				if (attempts < 2)
 				{
 					Connect();
-					T(array);
+					T(array.Skip(done).ToArray());
 				}
 				else
 				{
@@ -440,7 +440,7 @@ namespace Bradalor
 		{
 			T1R100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
 			T1R100Btn.Text = tmp;
-			T1R100Btn.Size = new System.Drawing.Size(263, 24);
+			T1R100Btn.Size = new System.Drawing.Size(236, 24);
 		}
 		void T1R111Btn_Click(object sender, EventArgs e) //The Last Of Us 1.10 1.11
 		{
@@ -585,8 +585,14 @@ namespace Bradalor
 			// Removes every control of the active form and rebuilds the main page.
 			// InitializeComponent assigns new instances to the shared fields and wires fresh
 			// handlers, so Info and the buttons refer to the new page, and it also sets the window
-			// back to 309x368.
+			// back to 309x368. Clear only removes the controls, so the removed ones are disposed
+			// to free their handles.
+			var removed = ActiveForm.Controls.Cast<System.Windows.Forms.Control>().ToArray();
 			ActiveForm.Controls.Clear();
+			foreach (System.Windows.Forms.Control control in removed)
+			{
+				control.Dispose();
+			}
 			InitializeComponent();
 		}
 		void BackBtnMH(object sender, EventArgs e)
@@ -604,9 +610,14 @@ namespace Bradalor
 
 		void ExtraBtn_Click(object sender, EventArgs e)
 		{
-			// Same swap in the other direction: Settings replaces Info, ExitBtn, MainBox and the
-			// others with new controls.
+			// Same swap in the other direction, also disposing the removed controls: Settings
+			// replaces Info, ExitBtn, MainBox and the others with new controls.
+			var removed = ActiveForm.Controls.Cast<System.Windows.Forms.Control>().ToArray();
 			ActiveForm.Controls.Clear();
+			foreach (System.Windows.Forms.Control control in removed)
+			{
+				control.Dispose();
+			}
 			Settings();
 			// Setting the box fires IPBOX_TextChanged whenever ip differs from the box's initial
 			// text. That rewrites PS4.IP with the same value and posts a 'Saved' notice, which the

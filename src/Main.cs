@@ -38,7 +38,7 @@ namespace Bradalor
         /// <summary>
         /// Retry counter shared by both T overloads. A failure raises it, and T reconnects and
         /// calls itself again only while it is below 2. Starting from 0, one failure gives 1 and a
-        /// retry; a second failure gives 2 and the error box.
+        /// retry; a second failure gives 2 and the error box, after which T clears it again.
         /// </summary>
         int attempts;
         /// <summary>
@@ -172,12 +172,16 @@ namespace Bradalor
 				{
 					// The pid no longer belongs to processname. Connect rescans the process list
 					// and the recursive call tries again; once attempts reaches 2, this branch
-					// does nothing visible.
+					// does nothing visible and clears the counter for the next click.
 					attempts++;
 					if (attempts < 2)
 					{
 						Connect();
 						T(addr);
+					}
+					else
+					{
+						attempts = 0;
 					}
 				}
 			}
@@ -194,6 +198,7 @@ namespace Bradalor
 				else
 				{
 					MessageBox.Show(string.Format("There Was An Error Writing To The Game's Executable\n{0}", e), "An Oh-Fuck Has Occured!");
+					attempts = 0;
 				}
 			}
 		}
@@ -237,6 +242,10 @@ namespace Bradalor
 						Connect();
 						T(array);
 					}
+					else
+					{
+						attempts = 0;
+					}
 				}
 			}
 			catch (Exception e)
@@ -250,6 +259,7 @@ namespace Bradalor
 				else
 				{
 					MessageBox.Show(string.Format("There Was An Error Writing To The Game's Executable\n{0}", e), "An Oh-Fuck Has Occured!");
+					attempts = 0;
 				}
 			}
 		}

@@ -29,12 +29,12 @@ namespace Bradalor
 		private const int HT_CAPTION = 0x2;
 
 		//Universal Declarations
-		public libdebug.PS4DBG geo;
+		public libdebug.PS4DBG ps4;
         /// <summary>
         /// Pid of the attached process, set by Connect; it stays zero until a matching process is
         /// found.
         /// </summary>
-        int exec;
+        int pid;
         /// <summary>
         /// Retry counter shared by both T overloads. A failure raises it, and T reconnects and
         /// calls itself again only while it is below 2. Starting from 0, one failure gives 1 and a
@@ -69,7 +69,7 @@ namespace Bradalor
         /// </summary>
         private byte[] T2Debug = new byte[] { 0xB0, 0x01 };
         /// <summary>
-        /// Executable name Connect attached to. T compares it with the current name of pid exec to
+        /// Executable name Connect attached to. T compares it with the current name of that pid to
         /// notice that another program now holds that pid.
         /// </summary>
         private string processname;
@@ -148,23 +148,23 @@ namespace Bradalor
 		/// <summary>
 		/// Toggles one byte in the attached process. It reads the byte and writes 1 if it was 0,
 		/// else 0, so clicking the same button twice restores the first state; a byte of 5 becomes
-		/// 0, not 6. A pid now owned by another program, or any exception (including geo still
+		/// 0, not 6. A pid now owned by another program, or any exception (including ps4 still
 		/// being null), counts as a failure and leads to one reconnect and retry.
 		/// </summary>
 		private void T(ulong addr)
 		{
 			try
 			{
-				if (geo.GetProcessInfo(exec).name == processname)
+				if (ps4.GetProcessInfo(pid).name == processname)
 				{
-					if (geo.ReadMemory(exec, addr, 1)[0] == 0)
+					if (ps4.ReadMemory(pid, addr, 1)[0] == 0)
 					{
-						geo.WriteMemory(exec, addr, on);
+						ps4.WriteMemory(pid, addr, on);
 						attempts = 0;
 					}
 					else
 					{
-						geo.WriteMemory(exec, addr, off);
+						ps4.WriteMemory(pid, addr, off);
 						attempts = 0;
 					}
 				}
@@ -215,18 +215,18 @@ namespace Bradalor
 			int done = 0;
 			try
 			{
-				if (geo.GetProcessInfo(exec).name == processname)
+				if (ps4.GetProcessInfo(pid).name == processname)
 				{
 					foreach (ulong offset in array)
 					{
-						if (geo.ReadMemory(exec, offset, 1)[0] == 0)
+						if (ps4.ReadMemory(pid, offset, 1)[0] == 0)
 						{
-							geo.WriteMemory(exec, offset, on);
+							ps4.WriteMemory(pid, offset, on);
 							attempts = 0;
 						}
 						else
 						{
-							geo.WriteMemory(exec, offset, off);
+							ps4.WriteMemory(pid, offset, off);
 							attempts = 0;
 						}
 						done++;
@@ -266,7 +266,7 @@ namespace Bradalor
 
 		/// <summary>
 		/// Builds a new client for ip, connects, and scans the process list for one of three
-		/// executable names. Each match overwrites exec and processname, so when several are
+		/// executable names. Each match overwrites pid and processname, so when several are
 		/// present the last one listed wins; when none are, both keep their earlier values. Returns
 		/// 0 after the scan, or 1 after showing an error that includes attempts and the address
 		/// read fresh from PS4.IP.
@@ -275,31 +275,31 @@ namespace Bradalor
 		{
 			try
 			{
-				geo = new libdebug.PS4DBG(ip);
-				geo.Connect();
+				ps4 = new libdebug.PS4DBG(ip);
+				ps4.Connect();
 				Info.Text = "Connected";
 				// The list is read once per Connect, so a game started later is found only by
 				// another Connect, which T makes on its next failure.
-				var processes = geo.GetProcessList().processes;
+				var processes = ps4.GetProcessList().processes;
 				for (int i = 0; i < processes.Length; i++)
 				{
 					libdebug.Process proc = processes[i];
 					switch (proc.name)
 					{
 						case "eboot.bin":
-							exec = proc.pid;
+							pid = proc.pid;
 							// Info ends up naming the title ID of the last matching process.
-							Info.Text = "Connected And Attached To " + geo.GetProcessInfo(exec).titleid;
+							Info.Text = "Connected And Attached To " + ps4.GetProcessInfo(pid).titleid;
 							processname = proc.name;
 							break;
 						case "big2-ps4_Shipping.elf":
-							exec = proc.pid;
-							Info.Text = "Connected And Attached To " + geo.GetProcessInfo(exec).titleid;
+							pid = proc.pid;
+							Info.Text = "Connected And Attached To " + ps4.GetProcessInfo(pid).titleid;
 							processname = proc.name;
 							break;
 						case "big3-ps4_Shipping.elf":
-							exec = proc.pid;
-							Info.Text = "Connected And Attached To " + geo.GetProcessInfo(exec).titleid;
+							pid = proc.pid;
+							Info.Text = "Connected And Attached To " + ps4.GetProcessInfo(pid).titleid;
 							processname = proc.name;
 							break;
 					}

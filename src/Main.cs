@@ -1,7 +1,7 @@
 /*
  * Toggles or patches bytes that turn on debug menus in several games, either live through a
  * libdebug PS4DBG connection or by editing a decrypted executable on disk. Connect finds a running
- * process by one of three executable names and records its pid. The two T overloads then flip
+ * process by one of three executable names and records its pid. The two Toggle overloads then flip
  * bytes at fixed addresses in that process, reconnecting once when something fails. The address
  * used to connect lives in PS4.IP in the working directory: IP reads it at startup and the address
  * box rewrites it. The single form swaps between two pages by clearing its controls and rebuilding
@@ -36,9 +36,9 @@ namespace Bradalor
         /// </summary>
         int pid;
         /// <summary>
-        /// Retry counter shared by both T overloads. A failure raises it, and T reconnects and
+        /// Retry counter shared by both Toggle overloads. A failure raises it, and Toggle reconnects and
         /// calls itself again only while it is below 2. Starting from 0, one failure gives 1 and a
-        /// retry; a second failure gives 2 and the error box, after which T clears it again.
+        /// retry; a second failure gives 2 and the error box, after which Toggle clears it again.
         /// </summary>
         int attempts;
         /// <summary>
@@ -53,7 +53,7 @@ namespace Bradalor
         /// </summary>
         private string ip;
         /// <summary>
-        /// One-byte buffers that the T overloads write: on when the current byte is 0, off
+        /// One-byte buffers that the Toggle overloads write: on when the current byte is 0, off
         /// otherwise. on[0] is also the byte the file patchers write.
         /// </summary>
         private byte[] on = new byte[] { 0x1 };
@@ -69,7 +69,7 @@ namespace Bradalor
         /// </summary>
         private byte[] T2Debug = new byte[] { 0xB0, 0x01 };
         /// <summary>
-        /// Executable name Connect attached to. T compares it with the current name of that pid to
+        /// Executable name Connect attached to. Toggle compares it with the current name of that pid to
         /// notice that another program now holds that pid.
         /// </summary>
         private string processname;
@@ -151,7 +151,7 @@ namespace Bradalor
 		/// 0, not 6. A pid now owned by another program, or any exception (including ps4 still
 		/// being null), counts as a failure and leads to one reconnect and retry.
 		/// </summary>
-		private void T(ulong addr)
+		private void Toggle(ulong addr)
 		{
 			try
 			{
@@ -177,7 +177,7 @@ namespace Bradalor
 					if (attempts < 2)
 					{
 						Connect();
-						T(addr);
+						Toggle(addr);
 					}
 					else
 					{
@@ -193,7 +193,7 @@ namespace Bradalor
 				if (attempts < 2)
 				{
 					Connect();
-					T(addr);
+					Toggle(addr);
 				}
 				else
 				{
@@ -204,12 +204,12 @@ namespace Bradalor
 		}
 
 		/// <summary>
-		/// Array form of T. Each address is toggled from its own current value, so mixed states
+		/// Array form of Toggle. Each address is toggled from its own current value, so mixed states
 		/// stay mixed: {0, 1, 0} becomes {1, 0, 1}. The process check runs once before the loop. An
 		/// exception partway through leaves the earlier addresses already flipped, so the retry
 		/// goes on from the address that failed.
 		/// </summary>
-		private void T(ulong[] array)
+		private void Toggle(ulong[] array)
 		{
 			// How many addresses of array have been toggled so far.
 			int done = 0;
@@ -240,7 +240,7 @@ namespace Bradalor
 					if (attempts < 2)
 					{
 						Connect();
-						T(array);
+						Toggle(array);
 					}
 					else
 					{
@@ -254,7 +254,7 @@ namespace Bradalor
 				if (attempts < 2)
 				{
 					Connect();
-					T(array.Skip(done).ToArray());
+					Toggle(array.Skip(done).ToArray());
 				}
 				else
 				{
@@ -279,7 +279,7 @@ namespace Bradalor
 				ps4.Connect();
 				Info.Text = "Connected";
 				// The list is read once per Connect, so a game started later is found only by
-				// another Connect, which T makes on its next failure.
+				// another Connect, which Toggle makes on its next failure.
 				var processes = ps4.GetProcessList().processes;
 				for (int i = 0; i < processes.Length; i++)
 				{
@@ -402,7 +402,7 @@ namespace Bradalor
 		/// </summary>
 		void TLL100(object sender, EventArgs e) //Uncharted: The Lost Legacy
 		{
-			T(0x1105D1AEF9);
+			Toggle(0x1105D1AEF9);
 		}
 		void TLL100MH(object sender, EventArgs e)
 		{
@@ -420,7 +420,7 @@ namespace Bradalor
 		}
 		void TLL109(object sender, EventArgs e) //Uncharted: The Lost Legacy
 		{
-			T(0x1105D1AEF9);
+			Toggle(0x1105D1AEF9);
 		}
 		void TLL109MH(object sender, EventArgs e)
 		{
@@ -438,7 +438,7 @@ namespace Bradalor
 		{
 			// Single-byte toggle at a fixed address in the attached process, so it only has effect
 			// when that build is the one running.
-			T(0x114ED32E81);
+			Toggle(0x114ED32E81);
 		}
 		void T1R100MH(object sender, EventArgs e)
 		{
@@ -454,7 +454,7 @@ namespace Bradalor
 		}
 		void T1R111Btn_Click(object sender, EventArgs e) //The Last Of Us 1.10 1.11
 		{
-			T(0x114F536E81);
+			Toggle(0x114F536E81);
 		}
 		void T1R111MH(object sender, EventArgs e)
 		{
@@ -469,7 +469,7 @@ namespace Bradalor
 
 		void T2100Btn_Click(object sender, EventArgs e) //The Last Of Us 2 1.00
 		{
-			T(0x110693FAA1);
+			Toggle(0x110693FAA1);
 		}
 		void T2100MH(object sender, EventArgs e)
 		{
@@ -488,8 +488,8 @@ namespace Bradalor
 		void T2109Btn_Click(object sender, EventArgs e) //The Last Of Us 2 1.07-1.09
 		{
 			// Same toggle as T2100 at another address, with the same retry handling through
-			// T(ulong).
-			T(0x11069DFAA1);
+			// Toggle(ulong).
+			Toggle(0x11069DFAA1);
 		}
 		void T2109MH(object sender, EventArgs e)
 		{
@@ -508,7 +508,7 @@ namespace Bradalor
 		{
 			// Three flags go through the array overload in one call, each flipping from its own
 			// value.
-			T(new ulong[] { 0xD989CC, 0xD97B41, 0xD98970 });
+			Toggle(new ulong[] { 0xD989CC, 0xD97B41, 0xD98970 });
 		}
 		void UC1BtnMH(object sender, EventArgs e)
 		{
@@ -527,7 +527,7 @@ namespace Bradalor
 		void UC2Btn_Click(object sender, EventArgs e) //Uncharted 2
 		{
 			// Two flags toggled together through the array overload.
-			T(new ulong[] { 0x127149C, 0x12705C9 });
+			Toggle(new ulong[] { 0x127149C, 0x12705C9 });
 		}
 		void UC2BtnMH(object sender, EventArgs e)
 		{
@@ -545,7 +545,7 @@ namespace Bradalor
 		{
 			// Two flags toggled together; a process mismatch is reported in Info before the
 			// reconnect.
-			T(new ulong[] { 0x18366C4, 0x1835481 });
+			Toggle(new ulong[] { 0x18366C4, 0x1835481 });
 		}
 		void UC3BtnMH(object sender, EventArgs e)
 		{
@@ -562,7 +562,7 @@ namespace Bradalor
 		void UC4100Btn_Click(object sender, EventArgs e) //Uncharted 4 1.00
 		{
 			// Single-byte toggle at this build's fixed address.
-			T(0x1104FC2E95);
+			Toggle(0x1104FC2E95);
 		}
 		void UC4100MH(object sender, EventArgs e)
 		{
@@ -577,7 +577,7 @@ namespace Bradalor
 		void UC4133_Click(object sender, EventArgs e) //Uncharted 4 1.33
 		{
 			// Single-byte toggle at this build's fixed address.
-			T(0x110491AE79);
+			Toggle(0x110491AE79);
 		}
 		void UC4133MH(object sender, EventArgs e)
 		{
@@ -1013,7 +1013,7 @@ namespace Bradalor
 		void ManualConnectBtn_Click(object sender, EventArgs e)
 		{
 			// Rebuilds the client from the current ip, so a changed address takes effect here;
-			// otherwise T reconnects only after a failure.
+			// otherwise Toggle reconnects only after a failure.
 			Connect();
 		}
 		void ManualConnectBtnMH(object sender, EventArgs e)

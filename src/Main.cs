@@ -791,9 +791,10 @@ namespace Bradalor
 
 		/// <summary>
 		/// Applies larger multi-location patches for a few builds. The same header check picks the
-		/// case. WA and WB are local helpers that seek and write through the shared stream, and the
-		/// finally block closes it even when a write throws. The first three cases repeat the base
-		/// patch exactly, and the larger cases include the base patch's write at the same offset.
+		/// case. WriteBytesAt and WriteByteAt are local helpers that seek and write through the shared
+		/// stream, and the finally block closes it even when a write throws. The first three cases
+		/// repeat the base patch exactly, and the larger cases include the base patch's write at the
+		/// same offset.
 		/// </summary>
 		void ExtraDebugBtn_Click(object sender, EventArgs e)
 		{
@@ -807,12 +808,12 @@ namespace Bradalor
 				var fs = new System.IO.FileStream(selectD.FileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
 				// Captures fs, so it is usable only inside this block before the finally disposes
 				// the stream; offset is an absolute file position.
-				void WA(int offset, byte[] data)
+				void WriteBytesAt(int offset, byte[] data)
 				{
 					fs.Position = offset;
 					fs.Write(data, 0, data.Length);
 				}
-				void WB(int offset, byte data)
+				void WriteByteAt(int offset, byte data)
 				{
 					fs.Position = offset;
 					fs.WriteByte(data);
@@ -921,12 +922,12 @@ namespace Bradalor
 							// of the two loops does not change the result.
 							int[] Zero = new int[] { 925988, 929440, 931257, 931933, 932797, 933938, 938861, 933499, 1058748, 1067846, 2563852, 2564448, 2784775 };
 							int[] One = new int[] { 925922, 931641, 931738, 931835, 932189, 932286, 932439, 932509, 932527, 932545, 932642, 932739, 933399 };
-							WA(3491408, new byte[] { 0xB0, 0x01 }); //Debug Menu Fix
-							// new byte[2] writes two zero bytes; WA always writes the whole array,
-							// so the array's length sets how many bytes change.
-							WA(2965680, new byte[2]); //Restart Level on Death Fix
-							WA(2965848, new byte[] { 0x14, 0xAC, 0x67, 0x00 });//Level Select Outside Of Debug.exe Fix
-							WA(9760112, new byte[] {
+							WriteBytesAt(3491408, new byte[] { 0xB0, 0x01 }); //Debug Menu Fix
+							// new byte[2] writes two zero bytes; WriteBytesAt always writes the whole
+							// array, so the array's length sets how many bytes change.
+							WriteBytesAt(2965680, new byte[2]); //Restart Level on Death Fix
+							WriteBytesAt(2965848, new byte[] { 0x14, 0xAC, 0x67, 0x00 });//Level Select Outside Of Debug.exe Fix
+							WriteBytesAt(9760112, new byte[] {
 									  0x42, 0x75, 0x69, 0x6C,
 									  0x64, 0x3A, 0x20, 0x28,
 									  0x55, 0x6E, 0x6B, 0x6E,
@@ -935,28 +936,28 @@ namespace Bradalor
 									  0x64, 0x29 });
 							foreach (int Off in One)
 							{
-								WB(Off, 117);
+								WriteByteAt(Off, 117);
 							}
 							foreach (int Off in Zero)
 							{
-								WB(Off, 133);
+								WriteByteAt(Off, 133);
 							}
 							// Written after the loops; 926112 through 926116 hold none of the
 							// listed offsets, so the loops do not overlap this write.
-							WA(926112, new byte[] { 0xE9, 0xF3, 0xC, 0x0, 0x0 });
+							WriteBytesAt(926112, new byte[] { 0xE9, 0xF3, 0xC, 0x0, 0x0 });
 							Info.Text = "Uncharted 1 1.00 Restored Debug Applied";
 							break;
 						case 14655236: //U2 1.00
-							// One array reused for three five-byte writes. WA only reads it, so
-							// each of those writes puts the same bytes.
+							// One array reused for three five-byte writes. WriteBytesAt only reads it,
+							// so each of those writes puts the same bytes.
 							byte[] func = new byte[] { 0xE9, 0x0, 0x0, 0x0, 0x0 };
 							// 2011798 is also the offset the base patcher writes for this header,
 							// so this case includes that change.
-							WB(2011798, 1); //Restores Debug Level (do 28 for all)
-							WB(27804, 28); WA(27998, func);//Uses func in place of letting it resize a function
-							WB(4418798, 28); WA(4418929, func);
-							WA(1853192, new byte[] { 28, 0, 0, 0 });//Overhauls Debug Level
-							WA(1854560, func);//Func
+							WriteByteAt(2011798, 1); //Restores Debug Level (do 28 for all)
+							WriteByteAt(27804, 28); WriteBytesAt(27998, func);//Uses func in place of letting it resize a function
+							WriteByteAt(4418798, 28); WriteBytesAt(4418929, func);
+							WriteBytesAt(1853192, new byte[] { 28, 0, 0, 0 });//Overhauls Debug Level
+							WriteBytesAt(1854560, func);//Func
 							Info.Text = "Uncharted 2 1.00 Restored Debug Applied";
 							break;
 						// Recognised header values that are only reported; nothing is written.

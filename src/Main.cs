@@ -906,11 +906,9 @@ namespace Bradalor
 													0x61, 0x6C, 0x65 },
 									/*Debug Menu Scale*/				new byte[] { 0xCD, 0xCC, 0x4C, 0x3F }
 							};
-							// The loop variable off hides the byte[] field of the same name inside
-							// this loop.
-							foreach (int off in Offset)
+							foreach (int offset in Offset)
 							{
-								fs.Position = off;
+								fs.Position = offset;
 								fs.Write(Data[x], 0, Data[x].Length);
 								x++;
 							}

@@ -734,37 +734,37 @@ namespace Bradalor
 							break;
 						case 9818208: //U1 1.00
 							fs.Position = 1056854;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted 1 1.00 Default Debug Enabled";
 							break;
 						case 14655236: //U2 1.00
 							fs.Position = 2011798;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted 2 1.00 Default Debug Enabled";
 							break;
 						case 20277852: //U3 1.00
 							fs.Position = 1478326;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted 3 1.00 Default Debug Enabled";
 							break;
 						case 36229424: //U4 1.00
 							fs.Position = 1218541;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted 4: A Thief's End 1.00 Debug Enabled";
 							break;
 						case 33886256: //U4 1.32
 							fs.Position = 1887741;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted 4: A Thief's End 1.32/1.33 Debug Enabled";
 							break;
 						case 4343: //ULL 1.00
 							fs.Position = 1888237;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted: The Lost Legacy 1.00 Debug Enabled";
 							break;
 						case 35227448: //ULL 1.08 or 1.09
 							fs.Position = 1888301;
-							fs.WriteByte(0x1);
+							fs.WriteByte(on[0]);
 							Info.Text = "Uncharted: The Lost Legacy 1.08/1.09 Debug Enabled";
 							break;
 						// Any other header value writes nothing and shows a message box instead of
@@ -920,7 +920,7 @@ namespace Bradalor
 							// of the two loops does not change the result.
 							int[] Zero = new int[] { 925988, 929440, 931257, 931933, 932797, 933938, 938861, 933499, 1058748, 1067846, 2563852, 2564448, 2784775 };
 							int[] One = new int[] { 925922, 931641, 931738, 931835, 932189, 932286, 932439, 932509, 932527, 932545, 932642, 932739, 933399 };
-							WriteBytesAt(3491408, new byte[] { 0xB0, 0x01 }); //Debug Menu Fix
+							WriteBytesAt(3491408, T2Debug); //Debug Menu Fix
 							// new byte[2] writes two zero bytes; WriteBytesAt always writes the whole
 							// array, so the array's length sets how many bytes change.
 							WriteBytesAt(2965680, new byte[2]); //Restart Level on Death Fix

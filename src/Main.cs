@@ -280,10 +280,8 @@ namespace Bradalor
 				Info.Text = "Connected";
 				// The list is read once per Connect, so a game started later is found only by
 				// another Connect, which Toggle makes on its next failure.
-				var processes = ps4.GetProcessList().processes;
-				for (int i = 0; i < processes.Length; i++)
+				foreach (libdebug.Process proc in ps4.GetProcessList().processes)
 				{
-					libdebug.Process proc = processes[i];
 					switch (proc.name)
 					{
 						case "eboot.bin":

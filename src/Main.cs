@@ -687,7 +687,7 @@ namespace Bradalor
 							// Both builds under this header get the same write. The byte at 0x18
 							// only chooses the status text: 0x10 gives the first message and any
 							// other value the second.
-							fs.Position = (0x18);
+							fs.Position = 0x18;
 							if (fs.ReadByte() == 0x10)
 							{
 								Info.Text = "The Last Of Us Remastered 1.11 Debug Enabled";
@@ -835,7 +835,7 @@ namespace Bradalor
 						case 21446072: //Last Of Us 1.10 or 1.11
 							fs.Position = 25011;
 							fs.WriteByte(on[0]);
-							fs.Position = (0x18);
+							fs.Position = 0x18;
 							if (fs.ReadByte() == 0x10)
 							{
 								Info.Text = "The Last Of Us Remastered 1.11 Debug Enabled";
@@ -1320,7 +1320,7 @@ namespace Bradalor
 			this.ExitBtn.Cursor = System.Windows.Forms.Cursors.Cross;
 			this.ExitBtn.FlatAppearance.BorderSize = 0;
 			this.ExitBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.ExitBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ExitBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.ExitBtn.ForeColor = System.Drawing.SystemColors.Control;
 			this.ExitBtn.Location = new System.Drawing.Point(285, 0);
 			this.ExitBtn.Name = "ExitBtn";
@@ -1339,7 +1339,7 @@ namespace Bradalor
 			this.MinimizeBtn.Cursor = System.Windows.Forms.Cursors.Cross;
 			this.MinimizeBtn.FlatAppearance.BorderSize = 0;
 			this.MinimizeBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.MinimizeBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MinimizeBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.MinimizeBtn.ForeColor = System.Drawing.SystemColors.Control;
 			this.MinimizeBtn.Location = new System.Drawing.Point(262, 0);
 			this.MinimizeBtn.Name = "MinimizeBtn";
@@ -1433,7 +1433,7 @@ namespace Bradalor
 			this.ExitBtn.Cursor = System.Windows.Forms.Cursors.Cross;
 			this.ExitBtn.FlatAppearance.BorderSize = 0;
 			this.ExitBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.ExitBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ExitBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.ExitBtn.ForeColor = System.Drawing.SystemColors.Control;
 			this.ExitBtn.Location = new System.Drawing.Point(428, 0);
 			this.ExitBtn.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -1453,7 +1453,7 @@ namespace Bradalor
 			this.MinimizeBtn.Cursor = System.Windows.Forms.Cursors.Cross;
 			this.MinimizeBtn.FlatAppearance.BorderSize = 0;
 			this.MinimizeBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.MinimizeBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MinimizeBtn.Font = new System.Drawing.Font("Franklin Gothic Medium", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.MinimizeBtn.ForeColor = System.Drawing.SystemColors.Control;
 			this.MinimizeBtn.Location = new System.Drawing.Point(393, 0);
 			this.MinimizeBtn.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);

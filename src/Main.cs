@@ -46,7 +46,7 @@ namespace Bradalor
         /// caption here and the matching MouseLeave handler puts it back, so one slot serves every
         /// button as long as enter and leave alternate.
         /// </summary>
-        private string tmp;
+        private string caption;
         /// <summary>
         /// Address handed to PS4DBG. It is loaded from PS4.IP at construction and replaced whenever
         /// the address box changes.
@@ -407,13 +407,13 @@ namespace Bradalor
 			TLL100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
 			// The caption is saved before '>' is prepended so TLL100ML can restore it. The width
 			// grows from 235 to 244 so the extra glyph fits, and leave sets it back to 235.
-			tmp = TLL100Btn.Text; TLL100Btn.Text = ">" + tmp;
+			caption = TLL100Btn.Text; TLL100Btn.Text = ">" + caption;
 			TLL100Btn.Size = new System.Drawing.Size(244, 24);
 		}
 		void TLL100ML(object sender, EventArgs e)
 		{
 			TLL100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			TLL100Btn.Text = tmp;
+			TLL100Btn.Text = caption;
 			TLL100Btn.Size = new System.Drawing.Size(235, 24);
 		}
 		void TLL109(object sender, EventArgs e) //Uncharted: The Lost Legacy
@@ -424,12 +424,12 @@ namespace Bradalor
 		{
 			TLL109Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
 			// This pair changes only color and caption, not width.
-			tmp = TLL109Btn.Text; TLL109Btn.Text = ">" + tmp;
+			caption = TLL109Btn.Text; TLL109Btn.Text = ">" + caption;
 		}
 		void TLL109ML(object sender, EventArgs e)
 		{
 			TLL109Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			TLL109Btn.Text = tmp;
+			TLL109Btn.Text = caption;
 		}
 
 		void T1R100Btn_Click(object sender, EventArgs e) //The Last Of Us 1.00
@@ -441,13 +441,13 @@ namespace Bradalor
 		void T1R100MH(object sender, EventArgs e)
 		{
 			T1R100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = T1R100Btn.Text; T1R100Btn.Text = ">" + tmp;
+			caption = T1R100Btn.Text; T1R100Btn.Text = ">" + caption;
 			T1R100Btn.Size = new System.Drawing.Size(245, 24);
 		}
 		void T1R100ML(object sender, EventArgs e)
 		{
 			T1R100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			T1R100Btn.Text = tmp;
+			T1R100Btn.Text = caption;
 			T1R100Btn.Size = new System.Drawing.Size(236, 24);
 		}
 		void T1R111Btn_Click(object sender, EventArgs e) //The Last Of Us 1.10 1.11
@@ -457,12 +457,12 @@ namespace Bradalor
 		void T1R111MH(object sender, EventArgs e)
 		{
 			T1R111Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = T1R111Btn.Text; T1R111Btn.Text = ">" + tmp;
+			caption = T1R111Btn.Text; T1R111Btn.Text = ">" + caption;
 		}
 		void T1R111ML(object sender, EventArgs e)
 		{
 			T1R111Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			T1R111Btn.Text = tmp;
+			T1R111Btn.Text = caption;
 		}
 
 		void T2100Btn_Click(object sender, EventArgs e) //The Last Of Us 2 1.00
@@ -472,7 +472,7 @@ namespace Bradalor
 		void T2100MH(object sender, EventArgs e)
 		{
 			T2100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = T2100Btn.Text; T2100Btn.Text = ">" + tmp;
+			caption = T2100Btn.Text; T2100Btn.Text = ">" + caption;
 			// Enter widens the button from 193 to 202 and leave restores 193, keeping room for the
 			// '>' prefix.
 			T2100Btn.Size = new System.Drawing.Size(202, 24);
@@ -480,7 +480,7 @@ namespace Bradalor
 		void T2100ML(object sender, EventArgs e)
 		{
 			T2100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			T2100Btn.Text = tmp;
+			T2100Btn.Text = caption;
 			T2100Btn.Size = new System.Drawing.Size(193, 24);
 		}
 		void T2109Btn_Click(object sender, EventArgs e) //The Last Of Us 2 1.07-1.09
@@ -492,13 +492,13 @@ namespace Bradalor
 		void T2109MH(object sender, EventArgs e)
 		{
 			T2109Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = T2109Btn.Text; T2109Btn.Text = ">" + tmp;
+			caption = T2109Btn.Text; T2109Btn.Text = ">" + caption;
 			T2109Btn.Size = new System.Drawing.Size(254, 24);
 		}
 		void T2109ML(object sender, EventArgs e)
 		{
 			T2109Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			T2109Btn.Text = tmp;
+			T2109Btn.Text = caption;
 			T2109Btn.Size = new System.Drawing.Size(245, 24);
 		}
 
@@ -513,12 +513,12 @@ namespace Bradalor
 			UC1Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
 			// Size is set before Text here, but the saved caption and the 199/190 widths follow
 			// the same enter and leave pattern.
-			tmp = UC1Btn.Text; UC1Btn.Size = new System.Drawing.Size(199, 24); UC1Btn.Text = ">" + tmp;
+			caption = UC1Btn.Text; UC1Btn.Size = new System.Drawing.Size(199, 24); UC1Btn.Text = ">" + caption;
 		}
 		void UC1BtnML(object sender, EventArgs e)
 		{
 			UC1Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			UC1Btn.Text = tmp;
+			UC1Btn.Text = caption;
 			UC1Btn.Size = new System.Drawing.Size(190, 24);
 		}
 
@@ -530,12 +530,12 @@ namespace Bradalor
 		void UC2BtnMH(object sender, EventArgs e)
 		{
 			UC2Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = UC2Btn.Text; UC2Btn.Size = new System.Drawing.Size(210, 24); UC2Btn.Text = ">" + tmp;
+			caption = UC2Btn.Text; UC2Btn.Size = new System.Drawing.Size(210, 24); UC2Btn.Text = ">" + caption;
 		}
 		void UC2BtnML(object sender, EventArgs e)
 		{
 			UC2Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			UC2Btn.Text = tmp;
+			UC2Btn.Text = caption;
 			UC2Btn.Size = new System.Drawing.Size(201, 24);
 		}
 
@@ -548,12 +548,12 @@ namespace Bradalor
 		void UC3BtnMH(object sender, EventArgs e)
 		{
 			UC3Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = UC3Btn.Text; UC3Btn.Size = new System.Drawing.Size(228, 24); UC3Btn.Text = ">" + tmp;
+			caption = UC3Btn.Text; UC3Btn.Size = new System.Drawing.Size(228, 24); UC3Btn.Text = ">" + caption;
 		}
 		void UC3BtnML(object sender, EventArgs e)
 		{
 			UC3Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			UC3Btn.Text = tmp;
+			UC3Btn.Text = caption;
 			UC3Btn.Size = new System.Drawing.Size(219, 24);
 		}
 
@@ -565,12 +565,12 @@ namespace Bradalor
 		void UC4100MH(object sender, EventArgs e)
 		{
 			UC4100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = UC4100Btn.Text; UC4100Btn.Text = ">" + tmp;
+			caption = UC4100Btn.Text; UC4100Btn.Text = ">" + caption;
 		}
 		void UC4100ML(object sender, EventArgs e)
 		{
 			UC4100Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			UC4100Btn.Text = tmp;
+			UC4100Btn.Text = caption;
 		}
 		void UC4133_Click(object sender, EventArgs e) //Uncharted 4 1.33
 		{
@@ -580,12 +580,12 @@ namespace Bradalor
 		void UC4133MH(object sender, EventArgs e)
 		{
 			UC4133Btn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = UC4133Btn.Text; UC4133Btn.Text = ">" + tmp;
+			caption = UC4133Btn.Text; UC4133Btn.Text = ">" + caption;
 		}
 		void UC4133ML(object sender, EventArgs e)
 		{
 			UC4133Btn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			UC4133Btn.Text = tmp;
+			UC4133Btn.Text = caption;
 		}
 
 		void BackBtn_Click(object sender, EventArgs e)
@@ -606,13 +606,13 @@ namespace Bradalor
 		void BackBtnMH(object sender, EventArgs e)
 		{
 			BackBtn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = BackBtn.Text; BackBtn.Text = ">" + tmp;
+			caption = BackBtn.Text; BackBtn.Text = ">" + caption;
 			BackBtn.Size = new System.Drawing.Size(75, 20);
 		}
 		void BackBtnML(object sender, EventArgs e)
 		{
 			BackBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			BackBtn.Text = tmp;
+			BackBtn.Text = caption;
 			BackBtn.Size = new System.Drawing.Size(66, 20);
 		}
 
@@ -636,13 +636,13 @@ namespace Bradalor
 		void ExtraBtnMH(object sender, EventArgs e)
 		{
 			ExtraBtn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = ExtraBtn.Text; ExtraBtn.Text = ">" + tmp;
+			caption = ExtraBtn.Text; ExtraBtn.Text = ">" + caption;
 			ExtraBtn.Size = new System.Drawing.Size(79, 22);
 		}
 		void ExtraBtnML(object sender, EventArgs e)
 		{
 			ExtraBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			ExtraBtn.Text = tmp;
+			ExtraBtn.Text = caption;
 			ExtraBtn.Size = new System.Drawing.Size(70, 22);
 		}
 
@@ -777,13 +777,13 @@ namespace Bradalor
 		void MakeBaseDebugBtnMH(object sender, EventArgs e)
 		{
 			BaseDebugBtn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = BaseDebugBtn.Text; BaseDebugBtn.Text = ">" + tmp;
+			caption = BaseDebugBtn.Text; BaseDebugBtn.Text = ">" + caption;
 			BaseDebugBtn.Size = new System.Drawing.Size(283, 24);
 		}
 		void MakeBaseDebugBtnML(object sender, EventArgs e)
 		{
 			BaseDebugBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			BaseDebugBtn.Text = tmp;
+			BaseDebugBtn.Text = caption;
 			BaseDebugBtn.Size = new System.Drawing.Size(274, 24);
 		}
 
@@ -979,14 +979,14 @@ namespace Bradalor
 		void ExtraDebugBtnMH(object sender, EventArgs e)
 		{
 			ExtraDebugBtn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = ExtraDebugBtn.Text; ExtraDebugBtn.Text = ">" + tmp;
+			caption = ExtraDebugBtn.Text; ExtraDebugBtn.Text = ">" + caption;
 			// Enter widens the button from 300 to 309 and leave restores 300.
 			ExtraDebugBtn.Size = new System.Drawing.Size(309, 23);
 		}
 		void ExtraDebugBtnML(object sender, EventArgs e)
 		{
 			ExtraDebugBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			ExtraDebugBtn.Text = tmp;
+			ExtraDebugBtn.Text = caption;
 			ExtraDebugBtn.Size = new System.Drawing.Size(300, 23);
 		}
 		void PermEditsBtn_Click(object sender, EventArgs e)
@@ -997,13 +997,13 @@ namespace Bradalor
 		{
 			// Red rather than the yellow the other buttons use on hover.
 			PermEditsBtn.ForeColor = System.Drawing.Color.FromArgb(215, 0, 0);
-			tmp = PermEditsBtn.Text; PermEditsBtn.Text = ">" + tmp;
+			caption = PermEditsBtn.Text; PermEditsBtn.Text = ">" + caption;
 			PermEditsBtn.Size = new System.Drawing.Size(311, 23);
 		}
 		void PermEditsBtnML(object sender, EventArgs e)
 		{
 			PermEditsBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			PermEditsBtn.Text = tmp;
+			PermEditsBtn.Text = caption;
 			PermEditsBtn.Size = new System.Drawing.Size(302, 23);
 		}
 
@@ -1016,12 +1016,12 @@ namespace Bradalor
 		void ManualConnectBtnMH(object sender, EventArgs e)
 		{
 			ManualConnectBtn.ForeColor = System.Drawing.Color.FromArgb(255, 227, 0);
-			tmp = ManualConnectBtn.Text; ManualConnectBtn.Size = new System.Drawing.Size(139, 23); ManualConnectBtn.Text = ">" + tmp;
+			caption = ManualConnectBtn.Text; ManualConnectBtn.Size = new System.Drawing.Size(139, 23); ManualConnectBtn.Text = ">" + caption;
 		}
 		void ManualConnectBtnML(object sender, EventArgs e)
 		{
 			ManualConnectBtn.ForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
-			ManualConnectBtn.Text = tmp;
+			ManualConnectBtn.Text = caption;
 			ManualConnectBtn.Size = new System.Drawing.Size(130, 23);
 		}
 		#endregion

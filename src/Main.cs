@@ -322,9 +322,9 @@ namespace Bradalor
 			try
 			{
 				var fs = System.IO.File.OpenText(System.IO.Directory.GetCurrentDirectory() + "\\PS4.IP");
-				string env = fs.ReadToEnd();
+				string address = fs.ReadToEnd();
 				fs.Close();
-				return env;
+				return address;
 			}
 			catch (System.IO.FileNotFoundException)
 			{

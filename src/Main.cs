@@ -36,9 +36,10 @@ namespace Bradalor
         /// </summary>
         int pid;
         /// <summary>
-        /// Retry counter shared by both Toggle overloads. A failure raises it, and Toggle reconnects and
-        /// calls itself again only while it is below 2. Starting from 0, one failure gives 1 and a
-        /// retry; a second failure gives 2 and the error box, after which Toggle clears it again.
+        /// Retry counter shared by both Toggle overloads. A failure raises it, and Toggle
+        /// reconnects and calls itself again only while it is below 2. Starting from 0, one failure
+        /// gives 1 and a retry; a second failure gives 2 and the error box, after which Toggle
+        /// clears it again.
         /// </summary>
         int attempts;
         /// <summary>
@@ -69,8 +70,8 @@ namespace Bradalor
         /// </summary>
         private byte[] T2Debug = new byte[] { 0xB0, 0x01 };
         /// <summary>
-        /// Executable name Connect attached to. Toggle compares it with the current name of that pid to
-        /// notice that another program now holds that pid.
+        /// Executable name Connect attached to. Toggle compares it with the current name of that
+        /// pid to notice that another program now holds that pid.
         /// </summary>
         private string processname;
 
@@ -204,10 +205,10 @@ namespace Bradalor
 		}
 
 		/// <summary>
-		/// Array form of Toggle. Each address is toggled from its own current value, so mixed states
-		/// stay mixed: {0, 1, 0} becomes {1, 0, 1}. The process check runs once before the loop. An
-		/// exception partway through leaves the earlier addresses already flipped, so the retry
-		/// goes on from the address that failed.
+		/// Array form of Toggle. Each address is toggled from its own current value, so mixed
+		/// states stay mixed: {0, 1, 0} becomes {1, 0, 1}. The process check runs once before the
+		/// loop. An exception partway through leaves the earlier addresses already flipped, so the
+		/// retry goes on from the address that failed.
 		/// </summary>
 		private void Toggle(ulong[] array)
 		{
@@ -789,10 +790,10 @@ namespace Bradalor
 
 		/// <summary>
 		/// Applies larger multi-location patches for a few builds. The same header check picks the
-		/// case. WriteBytesAt and WriteByteAt are local helpers that seek and write through the shared
-		/// stream, and the finally block closes it even when a write throws. The first three cases
-		/// repeat the base patch exactly, and the larger cases include the base patch's write at the
-		/// same offset.
+		/// case. WriteBytesAt and WriteByteAt are local helpers that seek and write through the
+		/// shared stream, and the finally block closes it even when a write throws. The first three
+		/// cases repeat the base patch exactly, and the larger cases include the base patch's write
+		/// at the same offset.
 		/// </summary>
 		void ExtraDebugBtn_Click(object sender, EventArgs e)
 		{
@@ -919,8 +920,8 @@ namespace Bradalor
 							int[] Zero = new int[] { 925988, 929440, 931257, 931933, 932797, 933938, 938861, 933499, 1058748, 1067846, 2563852, 2564448, 2784775 };
 							int[] One = new int[] { 925922, 931641, 931738, 931835, 932189, 932286, 932439, 932509, 932527, 932545, 932642, 932739, 933399 };
 							WriteBytesAt(3491408, T2Debug); //Debug Menu Fix
-							// new byte[2] writes two zero bytes; WriteBytesAt always writes the whole
-							// array, so the array's length sets how many bytes change.
+							// new byte[2] writes two zero bytes; WriteBytesAt always writes the
+							// whole array, so the array's length sets how many bytes change.
 							WriteBytesAt(2965680, new byte[2]); //Restart Level on Death Fix
 							WriteBytesAt(2965848, new byte[] { 0x14, 0xAC, 0x67, 0x00 });//Level Select Outside Of Debug.exe Fix
 							WriteBytesAt(9760112, new byte[] {
@@ -944,8 +945,8 @@ namespace Bradalor
 							Info.Text = "Uncharted 1 1.00 Restored Debug Applied";
 							break;
 						case 14655236: //U2 1.00
-							// One array reused for three five-byte writes. WriteBytesAt only reads it,
-							// so each of those writes puts the same bytes.
+							// One array reused for three five-byte writes. WriteBytesAt only reads
+							// it, so each of those writes puts the same bytes.
 							byte[] func = new byte[] { 0xE9, 0x0, 0x0, 0x0, 0x0 };
 							// 2011798 is also the offset the base patcher writes for this header,
 							// so this case includes that change.
